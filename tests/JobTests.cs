@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using Bollard_Pull_Calculator.Views;
 using Bollard_Pull_Calculator.Views.Popups;
 using Xamarin.Forms;
@@ -56,6 +57,17 @@ namespace Bollard_Pull_Calculator.Tests
             Assert.Equal("381.1", results.Read("entry_crossCurrentEffect"));
             Assert.Equal("26.9", results.Read("entry_waveEffect"));
             Assert.Equal("445.7", results.Read("entry_totalREQ"));
+
+            // The timer pulses the wind frame back to full opacity while the page is open, and
+            // no longer once it is closed.
+            var frame = results.FindByName<Frame>("frame_windEff");
+            frame.Opacity = 0.3;
+            Thread.Sleep(1500);
+            Assert.Equal(1, frame.Opacity);
+            navigation.PopAsync();
+            frame.Opacity = 0.3;
+            Thread.Sleep(1500);
+            Assert.Equal(0.3, frame.Opacity);
         }
 
         [Fact]

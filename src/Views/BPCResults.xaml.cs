@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -12,10 +13,13 @@ namespace Bollard_Pull_Calculator.Views
         {
             InitializeComponent();
             Calculate();
-            // Returning true keeps the timer firing for the life of the app; nothing here stops it
-            // when the page closes.
+            // The timer stops once the page has been popped off the navigation stack.
             Device.StartTimer(TimeSpan.FromSeconds(1.0), () =>
             {
+                if (!Navigation.NavigationStack.Contains(this))
+                {
+                    return false;
+                }
                 Anim2();
                 return true;
             });
