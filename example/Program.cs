@@ -5,4 +5,8 @@ using HeadlessHost;
 
 Host.Init();
 Host.LoadApplication(new App());
-Console.ReadLine();
+// Each Enter is the back key; when no page handles it, or standard input ends, the activity
+// finishes.
+while (Console.ReadLine() != null && Host.Back())
+{
+}

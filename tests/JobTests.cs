@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Bollard_Pull_Calculator.Views;
@@ -36,13 +39,19 @@ namespace Bollard_Pull_Calculator.Tests
         }
 
         [Fact]
-        public void BackKeyOnTheTabbedPageIsHandled()
+        public void BackKeyOnTheTabbedPageClosesTheApp()
         {
-            var navigation = Running.Start();
+            var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "example.dll"))
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            using var example = Process.Start(start);
 
-            Assert.True(navigation.SendBackButtonPressed());
-            Assert.Same(navigation, Application.Current.MainPage.Navigation.ModalStack.Last());
-            Assert.IsType<MainTabbedPage>(navigation.CurrentPage);
+            Assert.Equal("Page: MainPage", example.StandardOutput.ReadLine());
+            Assert.Equal("Page: MainTabbedPage BOLLARD PULL CALCULATOR", example.StandardOutput.ReadLine());
+            example.StandardInput.WriteLine();
+            Assert.True(example.WaitForExit(10000));
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace Bollard_Pull_Calculator.Views
         {
             Process
                 .GetCurrentProcess()
-				.CloseMainWindow();
+				.Kill();
             // Returning true marks the press as handled, so the default back navigation does not
             // also run.
             return true;

@@ -1,8 +1,8 @@
 // A plain stand-in for the phone platform (Android or iOS), which cannot run here. It renders
 // nothing: it gives Xamarin.Forms the platform services it asks for, and for the pages it shows
 // it does what a platform does for the app's code: it enables them, grants focus as a keyboard
-// would, writes each page it shows and each alert to standard output, and answers alerts with
-// their cancel button.
+// would, writes each page it shows and each alert to standard output, answers alerts with their
+// cancel button, and passes on the back key.
 using System;
 using System.IO;
 using System.Reflection;
@@ -37,6 +37,16 @@ namespace HeadlessHost
             Show(app.MainPage);
             app.ModalPushed += (sender, e) => Show(e.Modal);
             app.DescendantAdded += (sender, e) => Enable(e.Element);
+        }
+
+        /// <summary>
+        /// The back key, as an activity passes it on: the last modal page, else the main page,
+        /// handles it first. False means no page did, and the activity finishes.
+        /// </summary>
+        public static bool Back()
+        {
+            var modals = Application.Current.MainPage.Navigation.ModalStack;
+            return (modals.Count > 0 ? modals[modals.Count - 1] : Application.Current.MainPage).SendBackButtonPressed();
         }
 
         static void Show(Page page)
