@@ -96,7 +96,7 @@ namespace Bollard_Pull_Calculator.Tests
 
             alerts.Clear();
             Calculate(navigation, depth: "12", height: "");
-            Assert.Empty(alerts);
+            Assert.Equal(new[] { "Every field must hold a number" }, alerts);
             Assert.IsType<MainTabbedPage>(navigation.CurrentPage);
         }
 

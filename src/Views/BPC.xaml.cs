@@ -35,8 +35,8 @@ namespace Bollard_Pull_Calculator.Views
 
         private void CalculateButton_Clicked(object sender, EventArgs e)
         {
-            // Any empty or non-numeric entry makes double.Parse throw, and the catch ends the
-            // click without an alert or navigation. Parsing follows the device culture, so "0,2"
+            // Any empty or non-numeric entry makes double.Parse throw, and the catch shows an
+            // alert instead of navigating. Parsing follows the device culture, so "0,2"
             // is read as a decimal only where a comma is the decimal separator.
             try
             {
@@ -78,6 +78,7 @@ namespace Bollard_Pull_Calculator.Views
             }
             catch (Exception)
             {
+                DisplayAlert("", "Every field must hold a number", "OK");
             }
         }
 

@@ -10,8 +10,7 @@ namespace Bollard_Pull_Calculator.Views
 	{
 		void entry_displamentOfVesset_TextChanged(System.Object sender, Xamarin.Forms.TextChangedEventArgs e)
 		{
-			// Parse throws on empty or partial input such as "-"; the label then keeps its
-			// previous text.
+			// Parse throws on empty or partial input such as "-"; the label then goes back to 0.
 			try
 			{
 				double metric = Double.Parse(entry_displamentOfVesset.Text);
@@ -28,6 +27,7 @@ namespace Bollard_Pull_Calculator.Views
 			}
 			catch (Exception)
 			{
+				lbl_requiredBollardPull.Text = "0";
 			}
 		}
 

@@ -17,7 +17,7 @@ namespace Bollard_Pull_Calculator.Views
 
         /// <summary>
         /// Both entries share this handler, so every keystroke reparses both fields; until both
-        /// hold numbers, Parse throws and the labels keep their last results.
+        /// hold numbers, Parse throws and the labels go back to 0.
         /// </summary>
         private void entry_TextChanged(object sender, TextChangedEventArgs e)
         {
@@ -48,7 +48,8 @@ namespace Bollard_Pull_Calculator.Views
             }
             catch (Exception)
             {
-
+                lbl_openBerth.Text = "0";
+                lbl_solidBerth.Text = "0";
             }
         }
 
