@@ -129,74 +129,74 @@ namespace Bollard_Pull_Calculator.Views
         /// </summary>
         private void entry_TextChanged(object sender, TextChangedEventArgs e)
         {
-            double t;
-            if (double.TryParse(entry_shipLOA.Text, out t))
+            double loaEntry;
+            if (double.TryParse(entry_shipLOA.Text, out loaEntry))
             {
-                if (t < 0 || t > 750)
+                if (loaEntry < 0 || loaEntry > 750)
                 {
                     DisplayAlert("Alert", "LOA between 0 - 750", "Ok");
                     entry_shipLOA.Text = "";
                 }
             }
-            double u;
-            if (double.TryParse(entry_shipDraft.Text, out u))
+            double draftEntry;
+            if (double.TryParse(entry_shipDraft.Text, out draftEntry))
             {
-                if (u < 0 || u > 30)
+                if (draftEntry < 0 || draftEntry > 30)
                 {
                     DisplayAlert("Alert", "Draft between 0 - 30", "Ok");
                     entry_shipDraft.Text = "";
                 }
             }
-            double v;
-            if (double.TryParse(entry_waterDepth.Text, out v))
+            double depthEntry;
+            if (double.TryParse(entry_waterDepth.Text, out depthEntry))
             {
-                if (v < 0 || v > 300)
+                if (depthEntry < 0 || depthEntry > 300)
                 {
                     DisplayAlert("Alert", "Sea Depth between 0 - 300", "Ok");
                     entry_waterDepth.Text = "";
                 }
             }
-            double w;
-            if (double.TryParse(entry_wave.Text, out w))
+            double waveEntry;
+            if (double.TryParse(entry_wave.Text, out waveEntry))
             {
-                if (w < 0 || w > 5)
+                if (waveEntry < 0 || waveEntry > 5)
                 {
                     DisplayAlert("Alert", "Wave between 0 - 5", "Ok");
                     entry_wave.Text = "";
                 }
             }            
 
-            double x;
-            if (double.TryParse(entry_shipLBP.Text, out x))
+            double lbpEntry;
+            if (double.TryParse(entry_shipLBP.Text, out lbpEntry))
             {
-                if (x < 0 || x > 750)
+                if (lbpEntry < 0 || lbpEntry > 750)
                 {
                     DisplayAlert("Alert", "LBP between 0 - 750", "Ok");
                     entry_shipLBP.Text = "";
                 }
             }
-            double y;
-            if (double.TryParse(entry_shipHigh.Text, out y))
+            double heightEntry;
+            if (double.TryParse(entry_shipHigh.Text, out heightEntry))
             {
-                if (y < 0 || y > 100)
+                if (heightEntry < 0 || heightEntry > 100)
                 {
                     DisplayAlert("Alert", "High between 0 - 100", "Ok");
                     entry_shipHigh.Text = "";
                 }
             }
-            double z;
-            if (double.TryParse(entry_shipForce.Text, out z))
+            double windEntry;
+            if (double.TryParse(entry_shipForce.Text, out windEntry))
             {
-                if (z < 0 || z > 50)
+                if (windEntry < 0 || windEntry > 50)
                 {
                     DisplayAlert("Alert", "Wind Force between 0 - 50", "Ok");
                     entry_shipForce.Text = "";
                 }
             }
-            double aa;
-            if (double.TryParse(entry_current.Text, out aa))
+            double currentEntry;
+            if (double.TryParse(entry_current.Text, out currentEntry))
             {
-                if (aa < 0 || aa > 10)
+                if (currentEntry < 0 || currentEntry > 10)
                 {
                     DisplayAlert("Alert", "Current Force between 0 - 10", "Ok");
                     entry_current.Text = "";

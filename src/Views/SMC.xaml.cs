@@ -23,8 +23,8 @@ namespace Bollard_Pull_Calculator.Views
         {
             try
             {
-                double arg1 = double.Parse(entry_displamentOfVesset.Text);
-                if (arg1 < 0 || arg1 > 500000)
+                double displacement = double.Parse(entry_displamentOfVesset.Text);
+                if (displacement < 0 || displacement > 500000)
                 {
                     DisplayAlert("Alert", "Displacement Of Vessel between 0 - 500000", "Ok");
                     // Clearing the text raises this handler again; the empty string then fails to
@@ -33,16 +33,16 @@ namespace Bollard_Pull_Calculator.Views
                     return;
                 }
 
-                double arg2 = double.Parse(entry_sidewaySpeed.Text);
-                if (arg2 < 0 || arg2 > 3)
+                double sidewaySpeed = double.Parse(entry_sidewaySpeed.Text);
+                if (sidewaySpeed < 0 || sidewaySpeed > 3)
                 {
                     DisplayAlert("Alert", "Sideway Speed Of Vessel between 0 - 3", "Ok");
                     entry_sidewaySpeed.Text = "";
                     return;
                 }
                 // The ".00" format drops the leading zero, so 0.5 shows as ".50".
-                lbl_openBerth.Text = Calculator.OpenBerthCalculator(arg1, arg2).ToString(".00");
-                lbl_solidBerth.Text = Calculator.SolidBerthCalculator(arg1, arg2).ToString(".00");
+                lbl_openBerth.Text = Calculator.OpenBerthCalculator(displacement, sidewaySpeed).ToString(".00");
+                lbl_solidBerth.Text = Calculator.SolidBerthCalculator(displacement, sidewaySpeed).ToString(".00");
 
 
             }
