@@ -215,8 +215,6 @@ namespace Bollard_Pull_Calculator.Views
             string info = "* As wind does not blow at constant speed, the highest wind speeds are important.\r\nTherefore, it is recommended to use the estimated wind force in gusts.\r\nWind speeds given in Beaufort scale are average wind speeds during a 10 minutes\r\n period and therefore too low and not suitable for calculation of required bollard pull.";
             // The trailing newline leaves blank space below the last line of the popup text.
             info += Environment.NewLine;
-
-            info = info ?? "";
             Navigation.PushPopupAsync(new Warning(info));
         }
 
